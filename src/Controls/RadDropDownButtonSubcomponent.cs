@@ -1,0 +1,29 @@
+using System;
+using System.Windows;
+using Telerik.Windows.Controls;
+
+namespace ZensaLix.CommandPlayer.Theme.Controls
+{
+#pragma warning disable 1591
+    //Used for subcomponent box dropdown
+    [Themable]
+    public class RadDropDownButtonSubcomponent : RadDropDownButton
+    {
+        /// <summary>
+        /// Merges the subcomponent style dictionary into this instance's resources and keeps
+        /// RadDropDownButton as the default style key.
+        /// </summary>
+        public RadDropDownButtonSubcomponent()
+        {
+            //Add theme styles
+            ResourceDictionary resources = new ResourceDictionary();
+            resources.Source = new Uri("/CommandPlayer.Theme;component/Themes/Styles/Command.UI.Theme.RadDropDownButtonSubcomponent.xaml", UriKind.Relative);
+            this.Resources.MergedDictionaries.Add(resources);
+
+            //Tell control to use above styles
+            this.DefaultStyleKey = typeof(RadDropDownButton);
+
+        }
+    }
+}
+#pragma warning restore 1591

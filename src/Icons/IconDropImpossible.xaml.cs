@@ -1,0 +1,9 @@
+namespace ZensaLix.CommandPlayer.Theme.Icons {
+    public partial class IconDropImpossible : Icon
+    {
+        public IconDropImpossible()
+        {
+            this.InitializeComponent();
+        }
+    }
+}
