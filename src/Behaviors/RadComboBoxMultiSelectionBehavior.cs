@@ -102,7 +102,7 @@ namespace ZensaLix.CommandPlayer.Theme.Behaviors
                 }
                 else if (selectedItems.Count() > 1)
                 {
-                    selectedDataItem.SelectionText = MultipleSelectionText;                                        
+                    selectedDataItem.SelectionText = string.Format(MultipleSelectionText, selectedItems.Count());                                        
                     ForceSelection(owningCombo, selectedDataItem, true); // count more than 1, force selection on the multi text
                 }
                 else

@@ -92,9 +92,9 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
 
         public static readonly DependencyProperty IconTemplateProperty = DependencyProperty.Register("IconTemplate", typeof(DataTemplate), typeof(Dialog), null);
         [Description("Dialog IconTemplate")]
-        public UIElement IconTemplate
+        public DataTemplate IconTemplate
         {
-            get { return (UIElement)GetValue(IconTemplateProperty); }
+            get { return (DataTemplate)GetValue(IconTemplateProperty); }
             set { SetValue(IconTemplateProperty, value); }
         }
 
@@ -108,9 +108,9 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
 
         public static readonly DependencyProperty HeaderTemplateProperty = DependencyProperty.Register("HeaderTemplate", typeof(DataTemplate), typeof(Dialog), null);
         [Description("Dialog HeaderTemplate")]
-        public UIElement HeaderTemplate
+        public DataTemplate HeaderTemplate
         {
-            get { return (UIElement)GetValue(HeaderTemplateProperty); }
+            get { return (DataTemplate)GetValue(HeaderTemplateProperty); }
             set { SetValue(HeaderTemplateProperty, value); }
         }
 

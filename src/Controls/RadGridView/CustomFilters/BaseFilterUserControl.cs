@@ -6,10 +6,11 @@ using System.Windows.Input;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Prism.Events;
 using System.Linq;
 using ZensaLix.CommandPlayer.Theme.Controls.RadGridView.CustomFilters.Events;
+using GridViewColumn = Telerik.Windows.Controls.GridView.GridViewColumn;
 
 
 namespace ZensaLix.CommandPlayer.Theme.Controls.RadGridView.CustomFilters
