@@ -35,20 +35,26 @@ namespace ZensaLix.CommandPlayer.Theme.Tests
             }
         }
 
-        [Theory]
-        [InlineData(typeof(HttpsOpenStreetMapnikSource), typeof(OpenStreetMapnikSource))]
-        [InlineData(typeof(HttpsOpenStreetCycleSource), typeof(OpenStreetCycleSource))]
-        [InlineData(typeof(HttpsOpenStreetCycleTransportSource), typeof(OpenStreetCycleTransportSource))]
-        [InlineData(typeof(HttpsOpenStreetHumanitarianSource), typeof(OpenStreetHumanitarianSource))]
-        public void HttpsSourcesAnswerTheirBaseAddressOverHttps(Type httpsSource, Type baseSource)
+        [Fact]
+        public void HttpsSourcesAnswerTheirBaseAddressOverHttps()
         {
-            Uri plain = GetTile((TiledMapSource)Activator.CreateInstance(baseSource), 11, 5, 7);
-            Uri secure = GetTile((TiledMapSource)Activator.CreateInstance(httpsSource), 11, 5, 7);
+            TiledMapSource[][] pairs =
+            {
+                new TiledMapSource[] { new HttpsOpenStreetMapnikSource(), new OpenStreetMapnikSource() },
+                new TiledMapSource[] { new HttpsOpenStreetCycleSource(), new OpenStreetCycleSource() },
+                new TiledMapSource[] { new HttpsOpenStreetCycleTransportSource(), new OpenStreetCycleTransportSource() },
+                new TiledMapSource[] { new HttpsOpenStreetHumanitarianSource(), new OpenStreetHumanitarianSource() },
+            };
+            foreach (TiledMapSource[] pair in pairs)
+            {
+                Uri secure = GetTile(pair[0], 11, 5, 7);
+                Uri plain = GetTile(pair[1], 11, 5, 7);
 
-            Assert.Equal(Uri.UriSchemeHttp, plain.Scheme);
-            Assert.Equal(Uri.UriSchemeHttps, secure.Scheme);
-            Assert.Equal(plain.AbsoluteUri.Substring("http".Length), secure.AbsoluteUri.Substring("https".Length));
-            Assert.EndsWith("/3/5/7.png", secure.AbsoluteUri);
+                Assert.Equal(Uri.UriSchemeHttp, plain.Scheme);
+                Assert.Equal(Uri.UriSchemeHttps, secure.Scheme);
+                Assert.Equal(plain.AbsoluteUri.Substring("http".Length), secure.AbsoluteUri.Substring("https".Length));
+                Assert.EndsWith("/3/5/7.png", secure.AbsoluteUri);
+            }
         }
     }
 }
