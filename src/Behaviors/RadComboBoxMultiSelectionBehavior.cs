@@ -107,8 +107,8 @@ namespace ZensaLix.CommandPlayer.Theme.Behaviors
                 }
                 else
                 {
-                    // When nothing is checked, ForceSelection is called with false, which changes
-                    // nothing; only the captions are cleared.
+                    // When nothing is checked, the captions are cleared and ForceSelection with
+                    // false clears the combo's selection.
                     foreach (DataItem dataItem in owningCombo.Items)
                     {
                         dataItem.SelectionText = string.Empty;    
@@ -128,6 +128,10 @@ namespace ZensaLix.CommandPlayer.Theme.Behaviors
             {
                 rcb.SelectedIndex = index;
             }   
+            else if (!select)
+            {
+                rcb.SelectedIndex = -1;
+            }
         }
     }
 }

@@ -55,11 +55,13 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
             ContentBackground_InStyle = GetTemplateChild("ContentBackgroundElement") as Border;
             if (LeftScrollButton_InStyle != null)
             {
-                Mouse.AddMouseDownHandler(LeftScrollButton_InStyle, OnLeftSScrollButtonMouseDown);
+                // The repeat button marks mouse down handled, so the handler also takes handled
+                // events.
+                LeftScrollButton_InStyle.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(OnLeftSScrollButtonMouseDown), true);
             }
             if (RightScrollButton_InStyle != null)
             {
-                Mouse.AddMouseDownHandler(RightScrollButton_InStyle, OnRightSScrollButtonMouseDown);
+                RightScrollButton_InStyle.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(OnRightSScrollButtonMouseDown), true);
             }
         }
         

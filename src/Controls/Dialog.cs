@@ -332,8 +332,9 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
                     // Removing the handlers first keeps each one attached only once.
                     RemoveEvents();
                     AddEvents();
-                    this.Focus();
                     Visibility = Visibility.Visible;
+                    // Focus is asked for once visible, as a collapsed element cannot take it.
+                    this.Focus();
                     if (makeEventCall && Shown != null)
                     {
                         Shown(this, new EventArgs());

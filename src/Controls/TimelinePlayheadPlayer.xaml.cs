@@ -48,9 +48,9 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
         }
 
         /// <summary>
-        /// Keeps the time tip on screen near the left edge. With a 60-wide tip and dist 20, 20 &lt;
-        /// 56, so the left margin becomes -56 and the tip opens to the right of the line; otherwise
-        /// it sits 4 to the left.
+        /// Keeps the time tip on screen when dist, the room to the right of the line, is short. With
+        /// a 60-wide tip and dist 20, 20 &lt; 56, so the left margin becomes -56 and the tip opens
+        /// to the left of the line; otherwise it starts 4 to the left and opens to the right.
         /// </summary>
         public void HasDistanceToMarginOf(double dist)
         {

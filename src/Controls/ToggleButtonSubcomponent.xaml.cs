@@ -115,6 +115,7 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
             }
             else
             {
+                currentState = "Normal";
                 VisualStateManager.GoToState(this, "Normal", true);
             }
         }

@@ -62,9 +62,8 @@ namespace ZensaLix.CommandPlayer.Theme.Icons
             {
                 try
                 {
-                    // Items are not trimmed, so a space after a comma becomes part of the state
-                    // name.
-                    string[] strings = ((string)e.NewValue).Split(new char[] { ',' });
+                    // Items are trimmed, so a space after a comma is not part of the state name.
+                    string[] strings = Array.ConvertAll(((string)e.NewValue).Split(new char[] { ',' }), s => s.Trim());
                     bool added;
                     foreach (var item in strings)
                     {

@@ -59,15 +59,14 @@ namespace ZensaLix.CommandPlayer.Theme.Logos
                 try
                 {
 
-                    // Items are not trimmed, so "Normal, White" asks for the state " White" with a
-                    // leading space.
+                    // Items are trimmed, so "Normal, White" asks for the states "Normal" and "White".
                     string[] strings = ((string)e.NewValue).Split(new char[] { ',' });
                     foreach (var item in strings)
                     {
                         // States are applied in order, and a later one replaces an earlier one in
                         // the same group. An undeclared name makes GoToState return false and
                         // leaves the current state.
-                        VisualStateManager.GoToState(this, item, true);
+                        VisualStateManager.GoToState(this, item.Trim(), true);
                     }
                 }
                 catch (ArgumentNullException)

@@ -56,7 +56,6 @@ namespace ZensaLix.CommandPlayer.Theme.Providers
             this.RegisterSetSourceCommand(typeof(HttpsOpenStreetCycleSource), LocalizationManager.GetString("MapOsmCycleCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
             this.RegisterSetSourceCommand(typeof(HttpsOpenStreetCycleTransportSource), LocalizationManager.GetString("MapOsmTransportCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
             this.RegisterSetSourceCommand(typeof(HttpsOpenStreetHumanitarianSource), LocalizationManager.GetString("MapOsmHumanitarianCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
-            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetMapnikSource), LocalizationManager.GetString("MapOsmStandardCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
         }
     }
 
