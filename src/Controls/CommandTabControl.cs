@@ -57,15 +57,15 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
             {
                 // The repeat button marks mouse down handled, so the handler also takes handled
                 // events.
-                LeftScrollButton_InStyle.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(OnLeftSScrollButtonMouseDown), true);
+                LeftScrollButton_InStyle.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(OnLeftScrollButtonMouseDown), true);
             }
             if (RightScrollButton_InStyle != null)
             {
-                RightScrollButton_InStyle.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(OnRightSScrollButtonMouseDown), true);
+                RightScrollButton_InStyle.AddHandler(Mouse.MouseDownEvent, new MouseButtonEventHandler(OnRightScrollButtonMouseDown), true);
             }
         }
         
-        private void OnLeftSScrollButtonMouseDown(object sender, MouseButtonEventArgs e)
+        private void OnLeftScrollButtonMouseDown(object sender, MouseButtonEventArgs e)
         {
             // A ClickCount above 1 means a double click; single clicks keep the normal repeat
             // scrolling.
@@ -80,7 +80,7 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
             }
         }
 
-        private void OnRightSScrollButtonMouseDown(object sender, MouseButtonEventArgs e)
+        private void OnRightScrollButtonMouseDown(object sender, MouseButtonEventArgs e)
         {
             if (e.ClickCount > 1)
             {
