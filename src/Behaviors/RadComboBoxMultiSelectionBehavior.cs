@@ -70,8 +70,7 @@ namespace ZensaLix.CommandPlayer.Theme.Behaviors
         /// </summary>
         private RadComboBoxItem GetSelectedItem(DependencyObject d)
         {
-            DependencyObject parent = null;
-            parent = VisualTreeHelper.GetParent(d);
+            DependencyObject parent = VisualTreeHelper.GetParent(d);
             if (parent is RadComboBoxItem)
             {
                 return (RadComboBoxItem)parent;               

@@ -109,10 +109,9 @@ namespace ZensaLix.CommandPlayer.Theme.Commands
                     foreach (RadButton pinButton in paneGroup.ChildrenOfType<RadButton>())
                     {
                         // forces template to be applied
-                        Control control = pinButton;
-                        ControlTemplate template = control.Template;
-                        control.Template = null;
-                        control.Template = template;
+                        ControlTemplate template = pinButton.Template;
+                        pinButton.Template = null;
+                        pinButton.Template = template;
                     }
 
                     RadDocking radDocking = paneGroup.ParentOfType<RadDocking>();

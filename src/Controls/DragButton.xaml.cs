@@ -25,7 +25,7 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
 
         private static void HandleOrientationChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((d as DragButton)).OnHandleOrientationChanged(e);
+            (d as DragButton).OnHandleOrientationChanged(e);
         }
 
         private void OnHandleOrientationChanged(DependencyPropertyChangedEventArgs e)

@@ -58,7 +58,7 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
         [Description("Header text")]
         public object Header
         {
-            get { return (object)base.GetValue(HeaderProperty); }
+            get { return base.GetValue(HeaderProperty); }
             set { base.SetValue(HeaderProperty, value); }
         }
 

@@ -102,7 +102,7 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
                     } else
                     {
                         this.Foreground = (this.Resources["ContentsForegroundBrush"] as SolidColorBrush);
-                        RightContentForeground = (this.Resources["FieldsButtonForegroundBrush"] as SolidColorBrush); ;
+                        RightContentForeground = (this.Resources["FieldsButtonForegroundBrush"] as SolidColorBrush);
                         this.BorderBrush = new SolidColorBrush(Color.FromArgb(0x33, 0x00, 0x00, 0x00));
                     }
                     
