@@ -65,11 +65,11 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
             // with spaces.
             if (!Uri.IsWellFormedUriString(uri, UriKind.Absolute))
                 return false;
-            Uri tmp;
-            if (!Uri.TryCreate(uri, UriKind.Absolute, out tmp))
+            Uri parsedUri;
+            if (!Uri.TryCreate(uri, UriKind.Absolute, out parsedUri))
                 return false;
             // Uri reports the scheme in lowercase, so "HTTP:" also passes this comparison.
-            return tmp.Scheme == Uri.UriSchemeHttp || tmp.Scheme == Uri.UriSchemeHttps;
+            return parsedUri.Scheme == Uri.UriSchemeHttp || parsedUri.Scheme == Uri.UriSchemeHttps;
         }
     }
 }

@@ -82,13 +82,13 @@ namespace ZensaLix.CommandPlayer.Theme.Controls
             if (!Uri.IsWellFormedUriString(uri, UriKind.Absolute))
                 { return false; }
 
-            Uri tmp;
-            if (!Uri.TryCreate(uri, UriKind.Absolute, out tmp))
+            Uri parsedUri;
+            if (!Uri.TryCreate(uri, UriKind.Absolute, out parsedUri))
                 { return false; }
 
             // The scheme comparison is exact, so only the lowercase scheme names that Uri produces
             // will match.
-            return tmp.Scheme == Uri.UriSchemeHttp || tmp.Scheme == Uri.UriSchemeHttps;
+            return parsedUri.Scheme == Uri.UriSchemeHttp || parsedUri.Scheme == Uri.UriSchemeHttps;
             }
         }
     }

@@ -63,9 +63,9 @@ namespace ZensaLix.CommandPlayer.Theme.Icons
                 try
                 {
                     // Items are trimmed, so a space after a comma is not part of the state name.
-                    string[] strings = Array.ConvertAll(((string)e.NewValue).Split(new char[] { ',' }), s => s.Trim());
+                    string[] states = Array.ConvertAll(((string)e.NewValue).Split(new char[] { ',' }), s => s.Trim());
                     bool added;
-                    foreach (var item in strings)
+                    foreach (var item in states)
                     {
                         added = false;
 

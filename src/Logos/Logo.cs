@@ -60,8 +60,8 @@ namespace ZensaLix.CommandPlayer.Theme.Logos
                 {
 
                     // Items are trimmed, so "Normal, White" asks for the states "Normal" and "White".
-                    string[] strings = ((string)e.NewValue).Split(new char[] { ',' });
-                    foreach (var item in strings)
+                    string[] states = ((string)e.NewValue).Split(new char[] { ',' });
+                    foreach (var item in states)
                     {
                         // States are applied in order, and a later one replaces an earlier one in
                         // the same group. An undeclared name makes GoToState return false and

@@ -48,14 +48,14 @@ namespace ZensaLix.CommandPlayer.Theme.Providers
             this.CommandBindingCollection.Clear();
             // All the commands share this one thumbnail, loaded as a relative URI from the Telerik
             // DataVisualization assembly.
-            string RoadThumbPath = "/Telerik.Windows.Controls.DataVisualization;component/themes/road.png";
+            string roadThumbPath = "/Telerik.Windows.Controls.DataVisualization;component/themes/road.png";
 
             // Labels are read from LocalizationManager once, here, so they keep the language
             // active at construction.
-            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetMapnikSource), LocalizationManager.GetString("MapOsmStandardCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
-            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetCycleSource), LocalizationManager.GetString("MapOsmCycleCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
-            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetCycleTransportSource), LocalizationManager.GetString("MapOsmTransportCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
-            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetHumanitarianSource), LocalizationManager.GetString("MapOsmHumanitarianCommand"), null, new System.Uri(RoadThumbPath, System.UriKind.RelativeOrAbsolute));
+            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetMapnikSource), LocalizationManager.GetString("MapOsmStandardCommand"), null, new System.Uri(roadThumbPath, System.UriKind.RelativeOrAbsolute));
+            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetCycleSource), LocalizationManager.GetString("MapOsmCycleCommand"), null, new System.Uri(roadThumbPath, System.UriKind.RelativeOrAbsolute));
+            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetCycleTransportSource), LocalizationManager.GetString("MapOsmTransportCommand"), null, new System.Uri(roadThumbPath, System.UriKind.RelativeOrAbsolute));
+            this.RegisterSetSourceCommand(typeof(HttpsOpenStreetHumanitarianSource), LocalizationManager.GetString("MapOsmHumanitarianCommand"), null, new System.Uri(roadThumbPath, System.UriKind.RelativeOrAbsolute));
         }
     }
 
